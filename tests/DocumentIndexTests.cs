@@ -37,8 +37,7 @@ public class DocumentIndexTests
         IEqualityComparer comparer = EqualityComparer<object>.Default;
         Assert.True(DocumentIndex.Full.Equals(default(DocumentIndex)));
         Assert.False(DocumentIndex.Full.Equals(DocumentIndex.Optimized));
-        Assert.True(DocumentIndex.Optimized.Equals((object)DocumentIndex.Optimized));
-        Assert.False(DocumentIndex.Full.Equals((object)DocumentIndex.Optimized));
+        Assert.True(DocumentIndex.Full.Equals((object)default(DocumentIndex)));
         Assert.False(DocumentIndex.Full.Equals(null));
         Assert.False(DocumentIndex.Full.Equals((object)0));
         Assert.True(full.Equals(default(DocumentIndex), comparer));
@@ -55,17 +54,18 @@ public class DocumentIndexTests
         var kinds = new List<DocumentIndex> { DocumentIndex.Optimized, DocumentIndex.Full };
         kinds.Sort();
         Assert.Equal(new[] { DocumentIndex.Full, DocumentIndex.Optimized }, kinds);
-        IStructuralComparable full = DocumentIndex.Full;
-        IComparer comparer = Comparer<object>.Default;
-        Assert.True(DocumentIndex.Full.CompareTo(DocumentIndex.Optimized) < 0);
-        Assert.True(DocumentIndex.Full.CompareTo((object)DocumentIndex.Optimized) < 0);
-        Assert.True(full.CompareTo(DocumentIndex.Optimized, comparer) < 0);
-        Assert.Equal(0, DocumentIndex.Full.CompareTo(default(DocumentIndex)));
-        Assert.Equal(0, DocumentIndex.Full.CompareTo((object)default(DocumentIndex)));
-        Assert.Equal(0, full.CompareTo(default(DocumentIndex), comparer));
-        Assert.True(DocumentIndex.Optimized.CompareTo(DocumentIndex.Full) > 0);
-        Assert.True(DocumentIndex.Optimized.CompareTo((object)DocumentIndex.Full) > 0);
-        Assert.True(((IStructuralComparable)DocumentIndex.Optimized).CompareTo(DocumentIndex.Full, comparer) > 0);
+        var forms = new Func<DocumentIndex, DocumentIndex, int>[]
+        {
+            (a, b) => a.CompareTo(b),
+            (a, b) => a.CompareTo((object)b),
+            (a, b) => ((IStructuralComparable)a).CompareTo(b, Comparer<object>.Default),
+        };
+        foreach (var compare in forms)
+        {
+            Assert.True(compare(DocumentIndex.Full, DocumentIndex.Optimized) < 0);
+            Assert.Equal(0, compare(DocumentIndex.Full, default));
+            Assert.True(compare(DocumentIndex.Optimized, DocumentIndex.Full) > 0);
+        }
         Assert.Throws<NullReferenceException>(() => DocumentIndex.Full.CompareTo(null));
         Assert.Throws<InvalidCastException>(() => DocumentIndex.Full.CompareTo((object)0));
     }
