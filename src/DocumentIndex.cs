@@ -52,14 +52,12 @@ public struct DocumentIndex : IEquatable<DocumentIndex>, IStructuralEquatable, I
 
     public int CompareTo(DocumentIndex obj)
     {
-        int thisTag = _tag;
-        int otherTag = obj._tag;
-        if (thisTag == otherTag)
+        if (_tag == obj._tag)
         {
             return 0;
         }
         // Tags are only 0 or 1, so the difference is -1 or 1 and Full sorts before Optimized.
-        return thisTag - otherTag;
+        return _tag - obj._tag;
     }
 
     public int CompareTo(object obj)
@@ -74,13 +72,11 @@ public struct DocumentIndex : IEquatable<DocumentIndex>, IStructuralEquatable, I
     public int CompareTo(object obj, IComparer comp)
     {
         DocumentIndex other = (DocumentIndex)obj;
-        int thisTag = _tag;
-        int otherTag = other._tag;
-        if (thisTag == otherTag)
+        if (_tag == other._tag)
         {
             return 0;
         }
-        return thisTag - otherTag;
+        return _tag - other._tag;
     }
 
     public int GetHashCode(IEqualityComparer comp)
